@@ -67,6 +67,48 @@ namespace Ui
 			}
 		}
 
+		/// <summary>
+		/// Rebuilds the buffer with the current text and has the control repainted.
+		/// </summary>
+		private void UpdateBuffer()
+		{
+			RenderBuffer(false);
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Renders the text into the buffer in the look of the theme defaults. With resize, a
+		/// buffer that no longer fits the control is made anew at the control's size.
+		/// </summary>
+		private void RenderBuffer(bool resize)
+		{
+			Size size = new Size(Math.Max(Width, 1), Math.Max(Height, 1));
+			if (backBuffer == null || (resize && backBuffer.Size != size))
+			{
+				if (backBuffer != null)
+					backBuffer.Dispose();
+				backBuffer = new Bitmap(size.Width, size.Height);
+			}
+			using (Graphics g = Graphics.FromImage(backBuffer))
+			using (SolidBrush back = new SolidBrush(defaults.BackColor))
+			using (SolidBrush fore = new SolidBrush(defaults.TextColor))
+			using (Font font = new Font(defaults.FontFamilyName, defaults.FontSize, defaults.TextFontStyle))
+			using (StringFormat format = new StringFormat())
+			{
+				// The control's own back colour shows through a transparent theme back colour.
+				g.Clear(BackColor);
+				g.FillRectangle(back, 0, 0, backBuffer.Width, backBuffer.Height);
+				if (centered)
+				{
+					format.Alignment = StringAlignment.Center;
+					format.LineAlignment = StringAlignment.Center;
+				}
+				if (!wordWrap)
+					format.FormatFlags |= StringFormatFlags.NoWrap;
+				g.DrawString(labelText, font, fore, new RectangleF(0, 0, backBuffer.Width, backBuffer.Height), format);
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

@@ -1,0 +1,6 @@
+namespace Ui
+{
+	public class ElementStyle
+	{
+	}
+}
