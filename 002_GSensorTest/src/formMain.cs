@@ -161,7 +161,7 @@ namespace GSensorTest
             string fln = string.Format("dtmt_{0}.log", DateTime.Now.Ticks);
             // localtion for file
             // application localion
-            string loc = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string loc = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // just for sure
             if (!loc.EndsWith("\\"))
                 loc += "\\";
