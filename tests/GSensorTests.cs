@@ -40,8 +40,17 @@ public class GSensorTests
 		string folder = Path.GetDirectoryName(typeof(formMain).Assembly.Location);
 		string[] before = Directory.GetFiles(folder, "dtmt_*.log");
 
+		// A second "Run test" during the run, while the user can still select it, must not start another test.
 		string label = null;
-		Run(form => { form.Menu.MenuItems[0].PerformClick(); label = form.Controls[0].Text; });
+		Run(form =>
+		{
+			MenuItem runTest = form.Menu.MenuItems[0];
+			System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 2000 };
+			again.Tick += delegate { again.Stop(); if (runTest.Enabled) runTest.PerformClick(); };
+			again.Start();
+			runTest.PerformClick();
+			label = form.Controls[0].Text;
+		});
 
 		Assert.StartsWith("Done.", label);
 		string log = Directory.GetFiles(folder, "dtmt_*.log").Except(before).Single();

@@ -204,12 +204,20 @@ namespace GSensorTest
 
         /// <summary>
         /// Running the test again from the menu starts a fresh sensor, lists and log file each
-        /// time.
+        /// time. The menu item is disabled while a test runs, so DoEvents can't start another.
         /// </summary>
         private void menuItem1_Click(object sender, EventArgs e)
         {
-            // run procedure
-            TestProcedure();
+            menuItem1.Enabled = false;
+            try
+            {
+                // run procedure
+                TestProcedure();
+            }
+            finally
+            {
+                menuItem1.Enabled = true;
+            }
         }
     }
 }
