@@ -115,6 +115,10 @@ namespace Ui
 			{
 				components.Dispose();
 			}
+			if (disposing && backBuffer != null)
+			{
+				backBuffer.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 	}
