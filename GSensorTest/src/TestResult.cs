@@ -31,14 +31,14 @@ namespace GSensorTest
         /// Sums build on the current Avg values, so call this once per new instance or the averages
         /// carry the old totals.
         /// </summary>
-        public void CountResult(System.Collections.Generic.List<GVector> ResIn)
+        public void CountResult(List<GVector> ResIn)
         {
             GVector Vect;
             if (ResIn.Count > 0)
             {
                 // Seeding from the first reading lets negative maxima and positive minima come out
                 // right instead of clamping at zero.
-                Vect = (GVector)ResIn[0];
+                Vect = ResIn[0];
                 MaxX = Vect.X;
                 MaxY = Vect.Y;
                 MaxZ = Vect.Z;
