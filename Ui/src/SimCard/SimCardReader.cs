@@ -31,19 +31,19 @@ namespace SimCard
 		/// Each handle from SimInitialize is to be released with SimDeinitialize.
 		/// </summary>
 		[DllImport("cellcore.dll", EntryPoint = "SimInitialize")]
-		private static extern IntPtr SimInitialize(IntPtr dwFlags, IntPtr hADN, IntPtr hFDN, out IntPtr hSiM);
+		private static extern IntPtr SimInitialize(IntPtr dwFlags, IntPtr hADN, IntPtr hFDN, out IntPtr hSim);
 
 		[DllImport("cellcore.dll", EntryPoint = "SimGetRecordInfo")]
-		private static extern IntPtr SimGetRecordInfo(IntPtr hSiM, IntPtr dwRecordType, ref SimRecordInfo RecordInfo);
+		private static extern IntPtr SimGetRecordInfo(IntPtr hSim, IntPtr dwRecordType, ref SimRecordInfo RecordInfo);
 
 		/// <summary>
 		/// pdwRecordSize receives the number of bytes actually read, which can be fewer than the
 		/// buffer holds.
 		/// </summary>
 		[DllImport("cellcore.dll", EntryPoint = "SimReadRecord")]
-		private static extern IntPtr SimReadRecord(IntPtr hSiM, IntPtr dwRecordType, IntPtr dwRecordNumber, IntPtr dwOffset, byte[] pRecordBuffer, IntPtr dwRecordBufferSize, ref IntPtr pdwRecordSize);
+		private static extern IntPtr SimReadRecord(IntPtr hSim, IntPtr dwRecordType, IntPtr dwRecordNumber, IntPtr dwOffset, byte[] pRecordBuffer, IntPtr dwRecordBufferSize, ref IntPtr pdwRecordSize);
 
 		[DllImport("cellcore.dll", EntryPoint = "SimDeinitialize")]
-		private static extern IntPtr SimDeinitialize(IntPtr hSiM);
+		private static extern IntPtr SimDeinitialize(IntPtr hSim);
 	}
 }
