@@ -75,12 +75,12 @@ namespace GSensorTest
                 Application.DoEvents();
             }
 
+            // The sensor is created only after the first wait, so nothing is read while the device
+            // is being put down.
             // init gsensor
             gs = new HTCGSensor();
             // make results lists
             res1 = new List<GVector>();
-            // The sensor is created only after the first wait, so nothing is read while the device
-            // is being put down.
             res2 = new List<GVector>();
 
             // set timer for next 10 seconds
@@ -147,10 +147,10 @@ namespace GSensorTest
                 TimeSpan tm = new TimeSpan(DateTime.Now.Ticks - start.Ticks);
                 // show warning shake device
                 // set remain ten and result
-                if (tm.Seconds > StageTest)
-                    break;
                 // The reading is added to the list before this check, so the final sample that
                 // ends the loop is still counted.
+                if (tm.Seconds > StageTest)
+                    break;
                 lblInfo.Text = string.Format("{0}\r\n{1}\r\nShake! Shake !\r\nX: {2:#.##}\r\nY: {3:#.##}\r\nZ: {4:#.##}",
                     Stage2, StageTest-tm.Seconds, v.X, v.Y, v.Z);
                 Application.DoEvents();
@@ -165,14 +165,14 @@ namespace GSensorTest
             // just for sure
             if (!loc.EndsWith("\\"))
                 loc += "\\";
+            // Each phase gets its own TestResult because CountResult adds into the existing
+            // averages.
             // stage 1 results
             TestResult tr1 = new TestResult();
             // stage 2 results
             TestResult tr2 = new TestResult();
             // calculate
             tr1.CountResult(res1);
-            // Each phase gets its own TestResult because CountResult adds into the existing
-            // averages.
             tr2.CountResult(res2);
             // show saving state
             lblInfo.Text = string.Format("Saving informations to file {0}", loc+fln);
